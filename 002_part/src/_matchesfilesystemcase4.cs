@@ -17,10 +17,13 @@ public class finishLine : UnityEngine.MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Any collider entering starts this. isFinished stays false for 3 seconds, then GameEnd loads.
+	/// Any collider entering starts this. It hands the fuel count and success to the end screen;
+	/// isFinished stays false for 3 seconds, then GameEnd loads.
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTriggerEnter (UnityEngine.Collider other) {
 		isFinished = false;
+		gameEndScore.score1 = scores.score1;
+		gameEndScore.success = "true";
 		yield return new UnityEngine.WaitForSeconds(3);
 		UnityEngine.Application.LoadLevel("GameEnd");
 		isFinished = true;

@@ -42,6 +42,12 @@ public class Pickup : MonoBehaviour
 		particles.transform.Rotate(rotationSpeed,rotationSpeed,0);
     }
 
+	// Counts once: the pickup leaves the scene as it is collected.
+	public void  OnTriggerEnter (){
+		scores.score1++;
+		Destroy(gameObject);
+	}
+
 	public void  SwapType (){
 		// The integer overload gives 1 to 9, so types 1, 2 and 3 come up 5, 3 and 1 times in 9.
 		float rand = Random.Range(1,10);

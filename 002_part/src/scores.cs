@@ -15,6 +15,7 @@ public class scores : MonoBehaviour
 	[System.NonSerialized]
 	public static int score1;
 	public GUIStyle myBox;
+	private float elapsed;
 	
 	public Texture2D buttonThrotle;
 	public Texture2D buttonBrake;
@@ -44,9 +45,28 @@ public class scores : MonoBehaviour
 	public void Update () {
 		// Rewritten every frame, so gameEndScore.level always names the scene currently loaded.
 		gameEndScore.level = Application.loadedLevelName;
+		// Counts down a second of game time at a time until the finish line is crossed; at 0 the
+		// level ends as a failure.
+		if(finishLine.isFinished)
+		{
+			elapsed += Time.deltaTime;
+			if(elapsed >= 1)
+			{
+				elapsed -= 1;
+				time--;
+				if(time == 0)
+				{
+					gameEndScore.score1 = score1;
+					gameEndScore.success = "false";
+					Application.LoadLevel("GameEnd");
+				}
+			}
+		}
 	}
 
 	public void Awake () {
 		PauseMenu.level = Application.loadedLevelName;
+		time = MenuMouseHandler.timer;
+		score1 = 0;
 	}
 }
