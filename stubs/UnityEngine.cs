@@ -369,12 +369,12 @@ namespace UnityEngine
 
 		public static void DrawTexture(Rect position, Texture2D image) { Draw("DrawTexture", position, image.name, ""); }
 
-		/// <summary>A click on the slider gives the value under it, from leftValue to rightValue across its width.</summary>
+		/// <summary>A click on the slider gives the value under it: leftValue on its first pixel, rightValue on its last.</summary>
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
 			float x = click == null ? 0 : click[0];
 			if (Draw("HorizontalSlider", position, value.ToString(), skin.name + ".slider"))
-				return leftValue + (rightValue - leftValue) * (x - position.x) / position.width;
+				return leftValue + (rightValue - leftValue) * (x - position.x) / (position.width - 1);
 			return value;
 		}
 	}
