@@ -47,8 +47,8 @@ public class Game
 		foreach (GameObject gameObject in GameObject.scene)
 			foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>())
 				Fill(behaviour);
-		Broadcast("Awake", null);
-		Broadcast("Start", null);
+		Broadcast("Awake");
+		Broadcast("Start");
 		Application.log.Add("load " + scene);
 	}
 
@@ -101,10 +101,10 @@ public class Game
 	}
 
 	/// <summary>One frame: FixedUpdate, Update, the coroutines, OnGUI with the click if any, then a scene load.</summary>
-	public void Frame(float[] click)
+	void Frame(float[] click)
 	{
-		Broadcast("FixedUpdate", null);
-		Broadcast("Update", null);
+		Broadcast("FixedUpdate");
+		Broadcast("Update");
 		MonoBehaviour.RunCoroutines();
 		OnGUI(click);
 		Input.keysDown.Clear();
@@ -119,14 +119,14 @@ public class Game
 	{
 		GUI.drawn.Clear();
 		GUI.click = click;
-		Broadcast("OnGUI", null);
+		Broadcast("OnGUI");
 		GUI.click = null;
 	}
 
-	static void Broadcast(string message, object argument)
+	static void Broadcast(string message)
 	{
 		foreach (GameObject gameObject in GameObject.scene.ToList())
-			Send(gameObject, message, argument);
+			Send(gameObject, message, null);
 	}
 
 	/// <summary>The engine's message, by name, to each behaviour of the object; one that returns IEnumerator runs as a coroutine.</summary>
