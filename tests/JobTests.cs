@@ -222,13 +222,13 @@ public class JobTests
 		AnimationState engine = GameObject.Find("JetCarExport").animation["Default Take"];
 		game.Run("send CarWithTurbine 1 1 OnCollisionExit");
 		game.Run("axis Vertical -1");
-		game.Run("wait 1");
+		game.Run("wait 0.5");
 		Assert.Equal(3, engine.speed);
 		Assert.True(GameObject.Find("CarWithTurbine 1 1").animation["Default Take"].enabled);
 		game.Run("axis Vertical 0");
 		game.Run("wait 0.02");
 		Assert.Equal(-3, engine.speed);
-		Assert.Equal(1, engine.time, 2);
+		Assert.Equal(1.5, engine.time, 2);
 	}
 
 	[Fact]

@@ -29,7 +29,7 @@ public class animation : MonoBehaviour {
 		{
 			if (Input.GetAxis("Vertical") < 0)
 			{
-				jumpLength += (1 * Time.deltaTime);
+				jumpLength += (3 * Time.deltaTime);
 				if (flag)
 				{
 					engine.animation["Default Take"].speed= 3;
