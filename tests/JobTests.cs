@@ -95,7 +95,7 @@ public class JobTests
 		Click(game, "Levels 11-20");
 		Assert.Contains("load level_12", Click(game, "Level 12"));
 		game.Load("levels");
-		Assert.Contains("\"Level 1\"", Click(game, "Levels 11-20") + Click(game, "Levels 11-20"));
+		Assert.Contains("\"Level 1\"", Click(game, "Levels 11-20") + Click(game, "Levels 1-10"));
 		Assert.Contains("load Menu", Click(game, "Back"));
 	}
 

@@ -113,7 +113,7 @@ public class levels : MonoBehaviour
 
 
 				// Same rect as the toggle on page two, so the button stays in place while the page
-				// changes. The label is the same on both pages.
+				// changes. The label names the page it leads to.
 				if (GUI.Button (new Rect (Screen.width / 2 + 10, Screen.height / 2 + 110, 197, 50), "Levels 11-20",customButton)){
 					
 					// Toggles the page; any nonzero bo is treated as page two, so this flips back
@@ -237,7 +237,7 @@ public class levels : MonoBehaviour
 					Application.LoadLevel("Menu");
 				}
 				if (GUI.Button (new Rect (
-					Screen.width / 2 + 10, Screen.height / 2  + 110 , 197, 50), "Levels 11-20",customButton))
+					Screen.width / 2 + 10, Screen.height / 2  + 110 , 197, 50), "Levels 1-10",customButton))
 				{
 					if (bo == 0)
 						bo = 1;
