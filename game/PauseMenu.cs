@@ -59,8 +59,7 @@ public class PauseMenu : MonoBehaviour
 	/// </summary>
 	public virtual void check()
 	{
-		bool flag = true;
-		if (this.pauseEnabled == flag)
+		if (this.pauseEnabled)
 		{
 			this.pauseEnabled = false;
 			Time.timeScale = 1f;
@@ -83,7 +82,6 @@ public class PauseMenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.skin.box.font = this.pauseMenuFont;
 		GUI.skin.button.font = this.pauseMenuFont;
 		// The corner buttons are drawn whether paused or not. Each width band places the video
@@ -147,7 +145,7 @@ public class PauseMenu : MonoBehaviour
 		}
 		// The three menu rows are stacked from the screen centre, so their vertical spacing must
 		// match the button heights of the band (50, 100 or 150).
-		if (this.pauseEnabled == flag)
+		if (this.pauseEnabled)
 		{
 			if (Screen.width < 1000)
 			{

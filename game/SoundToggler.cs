@@ -9,7 +9,7 @@ public class SoundToggler : UnityEngine.MonoBehaviour {
 	
 	public virtual void Start () {
 		// A SoundController must exist in the scene. It is looked up only once, here.
-		soundScript = ((System.Object)(UnityEngine.Object.FindObjectOfType(typeof(SoundController))) as SoundController);
+		soundScript = (UnityEngine.Object.FindObjectOfType(typeof(SoundController)) as SoundController);
 	}
 	
 	/// <summary>

@@ -6,7 +6,7 @@ public class TurboSound : UnityEngine.MonoBehaviour {
 	public static int play;
 	
 	public TurboSound () {
-		position3 = new UnityEngine.Rect(((float)UnityEngine.Screen.width - 74), ((float)UnityEngine.Screen.height - 150), 64, 64);
+		position3 = new UnityEngine.Rect((UnityEngine.Screen.width - 74), (UnityEngine.Screen.height - 150), 64, 64);
 	}
 	
 	static TurboSound () {

@@ -33,7 +33,7 @@ public class animation : MonoBehaviour {
 				if (flag)
 				{
 					engine.animation["Default Take"].speed= 3;
-					((Component)this).animation.Play();
+					this.animation.Play();
 					// The flags alternate so forward play starts once per hold and the rewind once
 					// per release.
 					flag = false;
@@ -45,17 +45,17 @@ public class animation : MonoBehaviour {
 				if (flag2)
 				{
 					engine.animation["Default Take"].speed= -3;
-					if(jumpLength <= ((Component)this).animation["Default Take"].length)
+					if(jumpLength <= this.animation["Default Take"].length)
 					{
 						
 					}	
 					else
 					{
 						// Clamps so the rewind starts no later than the clip's end.
-						jumpLength = ((Component)this).animation["Default Take"].length;
+						jumpLength = this.animation["Default Take"].length;
 					}
 					engine.animation["Default Take"].time = jumpLength;
-					((Component)this).animation.Play();
+					this.animation.Play();
 					flag = true;
 					flag2 = false;
 					jumpLength = 0;
@@ -69,16 +69,16 @@ public class animation : MonoBehaviour {
 			if (flag2)
 			{
 				engine.animation["Default Take"].speed= -3;
-				if(jumpLength <= ((Component)this).animation["Default Take"].length)
+				if(jumpLength <= this.animation["Default Take"].length)
 				{
 					
 				}	
 				else
 				{
-					jumpLength = ((Component)this).animation["Default Take"].length;
+					jumpLength = this.animation["Default Take"].length;
 				}
 				engine.animation["Default Take"].time = jumpLength;
-				((Component)this).animation.Play();
+				this.animation.Play();
 				flag = true;
 				flag2 = false;
 				jumpLength = 0;
