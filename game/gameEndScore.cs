@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// End-of-level screen. Other code fills the static fields before this scene loads.
@@ -35,8 +33,7 @@ public class gameEndScore : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		string[] array = gameEndScore.level.Split("_"[0]);
-		this.level_number = UnityBuiltins.parseInt(array[1]) + 1;
+		this.level_number = int.Parse(gameEndScore.level.Split('_')[1]) + 1;
 		this.showAdd();
 	}
 
@@ -61,7 +58,7 @@ public class gameEndScore : MonoBehaviour
 			if (gameEndScore.success == "false")
 			{
 				this.customButton.fontSize = 50;
-				GUI.Box(new Rect(Screen.width / 2 - 80, Screen.height / 2 - 170, 250f, 100f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("Game Over \n", "Your score is: "), gameEndScore.score1), this.customButton);
+				GUI.Box(new Rect(Screen.width / 2 - 80, Screen.height / 2 - 170, 250f, 100f), "Game Over \n" + "Your score is: " + gameEndScore.score1, this.customButton);
 			}
 			else if (this.level_number != 21)
 			{
@@ -70,7 +67,7 @@ public class gameEndScore : MonoBehaviour
 				GUI.Box(new Rect(Screen.width / 2 - 90, Screen.height / 2 - 140, 250f, 100f), "Level completed", this.customButton);
 				if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 100, 250f, 50f), "<size=24>Next level</size>"))
 				{
-					Application.LoadLevel(RuntimeServices.op_Addition("level_", this.level_number));
+					Application.LoadLevel("level_" + this.level_number);
 				}
 			}
 			else
@@ -99,7 +96,7 @@ public class gameEndScore : MonoBehaviour
 			if (gameEndScore.success == "false")
 			{
 				this.customButton.fontSize = 70;
-				GUI.Box(new Rect(Screen.width / 2 - 175, Screen.height / 2 - 270, 350f, 150f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("  Game Over \n", "Your score is: "), gameEndScore.score1), this.customButton);
+				GUI.Box(new Rect(Screen.width / 2 - 175, Screen.height / 2 - 270, 350f, 150f), "  Game Over \n" + "Your score is: " + gameEndScore.score1, this.customButton);
 			}
 			else if (this.level_number != 21)
 			{
@@ -108,7 +105,7 @@ public class gameEndScore : MonoBehaviour
 				GUI.Box(new Rect(Screen.width / 2 - 175, Screen.height / 2 - 250, 350f, 100f), "Level completed", this.customButton);
 				if (GUI.Button(new Rect(Screen.width / 2 - 175, Screen.height / 2 - 200, 350f, 100f), "<size=50>Next level</size>"))
 				{
-					Application.LoadLevel(RuntimeServices.op_Addition("level_", this.level_number));
+					Application.LoadLevel("level_" + this.level_number);
 				}
 			}
 			else
@@ -133,7 +130,7 @@ public class gameEndScore : MonoBehaviour
 			if (gameEndScore.success == "false")
 			{
 				this.customButton.fontSize = 90;
-				GUI.Box(new Rect(Screen.width / 2 - 225, Screen.height / 2 - 270, 450f, 150f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("  Game Over \n", "Your score is: "), gameEndScore.score1), this.customButton);
+				GUI.Box(new Rect(Screen.width / 2 - 225, Screen.height / 2 - 270, 450f, 150f), "  Game Over \n" + "Your score is: " + gameEndScore.score1, this.customButton);
 			}
 			else if (this.level_number != 21)
 			{
@@ -142,7 +139,7 @@ public class gameEndScore : MonoBehaviour
 				GUI.Box(new Rect(Screen.width / 2 - 225, Screen.height / 2 - 280, 450f, 150f), "Level completed", this.customButton);
 				if (GUI.Button(new Rect(Screen.width / 2 - 225, Screen.height / 2 - 200, 450f, 150f), "<size=70>Next level</size>"))
 				{
-					Application.LoadLevel(RuntimeServices.op_Addition("level_", this.level_number));
+					Application.LoadLevel("level_" + this.level_number);
 				}
 			}
 			else
