@@ -22,15 +22,15 @@ public class help : UnityEngine.MonoBehaviour {
 		if ((UnityEngine.Screen.width < 1000)) {
 				// This band needs a screen at least 400 tall. On a 600-high screen, the top of
 				// this gas icon sits at y 200.
-				UnityEngine.Rect buttonPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 400), 100, 100);
-				UnityEngine.Rect buttonPosition1 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 290), 90, 90);
-				UnityEngine.Rect buttonPosition2 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 200), 100, 100);
-				UnityEngine.Rect buttonPosition3 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 100), 100, 100);
+				UnityEngine.Rect gasPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 400), 100, 100);
+				UnityEngine.Rect brakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 290), 90, 90);
+				UnityEngine.Rect turboPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 200), 100, 100);
+				UnityEngine.Rect handBrakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 100), 100, 100);
 				
-				UnityEngine.GUI.DrawTexture(buttonPosition, gasButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition1, brakeButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition2, turboImage);
-				UnityEngine.GUI.DrawTexture(buttonPosition3, handBrakeImage);
+				UnityEngine.GUI.DrawTexture(gasPosition, gasButton);
+				UnityEngine.GUI.DrawTexture(brakePosition, brakeButton);
+				UnityEngine.GUI.DrawTexture(turboPosition, turboImage);
+				UnityEngine.GUI.DrawTexture(handBrakePosition, handBrakeImage);
 				
 				// Alignment is set on the shared GUI.skin style, so it persists into later GUI
 				// calls that use that skin.
@@ -55,15 +55,15 @@ public class help : UnityEngine.MonoBehaviour {
 		if (((UnityEngine.Screen.width >= 1000) 
 					&& (UnityEngine.Screen.width < 1500))) {
 				// The middle band reaches 550 pixels above the bottom edge.
-				UnityEngine.Rect buttonPosition4 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 550), 100, 100);
-				UnityEngine.Rect buttonPosition5 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 430), 90, 90);
-				UnityEngine.Rect buttonPosition6 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 250), 100, 100);
-				UnityEngine.Rect buttonPosition7 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 100), 100, 100);
+				UnityEngine.Rect gasPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 550), 100, 100);
+				UnityEngine.Rect brakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 430), 90, 90);
+				UnityEngine.Rect turboPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 250), 100, 100);
+				UnityEngine.Rect handBrakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 100), 100, 100);
 				
-				UnityEngine.GUI.DrawTexture(buttonPosition4, gasButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition5, brakeButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition6, turboImage);
-				UnityEngine.GUI.DrawTexture(buttonPosition7, handBrakeImage);
+				UnityEngine.GUI.DrawTexture(gasPosition, gasButton);
+				UnityEngine.GUI.DrawTexture(brakePosition, brakeButton);
+				UnityEngine.GUI.DrawTexture(turboPosition, turboImage);
+				UnityEngine.GUI.DrawTexture(handBrakePosition, handBrakeImage);
 				
 				UnityEngine.GUI.skin.box.alignment = UnityEngine.TextAnchor.MiddleLeft;
 				UnityEngine.GUI.Box(new UnityEngine.Rect(250, (UnityEngine.Screen.height - 530), 550, 55), "<size=40>Thorottle  (Right pedal) </size>");
@@ -81,15 +81,15 @@ public class help : UnityEngine.MonoBehaviour {
 		if ((UnityEngine.Screen.width >= 1500)) {
 				// This band reaches 900 pixels above the bottom edge, so it assumes a screen at
 				// least that tall.
-				UnityEngine.Rect buttonPosition8 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 900), 150, 150);
-				UnityEngine.Rect buttonPosition9 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 700), 150, 150);
-				UnityEngine.Rect buttonPosition10 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 450), 150, 150);
-				UnityEngine.Rect buttonPosition11 = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 250), 150, 150);
+				UnityEngine.Rect gasPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 900), 150, 150);
+				UnityEngine.Rect brakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 700), 150, 150);
+				UnityEngine.Rect turboPosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 450), 150, 150);
+				UnityEngine.Rect handBrakePosition = new UnityEngine.Rect(100, (UnityEngine.Screen.height - 250), 150, 150);
 				
-				UnityEngine.GUI.DrawTexture(buttonPosition8, gasButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition9, brakeButton);
-				UnityEngine.GUI.DrawTexture(buttonPosition10, turboImage);
-				UnityEngine.GUI.DrawTexture(buttonPosition11, handBrakeImage);
+				UnityEngine.GUI.DrawTexture(gasPosition, gasButton);
+				UnityEngine.GUI.DrawTexture(brakePosition, brakeButton);
+				UnityEngine.GUI.DrawTexture(turboPosition, turboImage);
+				UnityEngine.GUI.DrawTexture(handBrakePosition, handBrakeImage);
 				
 				UnityEngine.GUI.skin.box.alignment = UnityEngine.TextAnchor.MiddleLeft;
 				UnityEngine.GUI.Box(new UnityEngine.Rect(300, (UnityEngine.Screen.height - 850), 650, 85), "<size=60>Thorottle  (Right pedal) </size>");
